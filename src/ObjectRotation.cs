@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class ObjectRotation : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // X turns 3 degrees per frame (180 per second at 60 fps), while z turns -10 degrees per
+        // second.
+        transform.Rotate(3, 0, 10 * -Time.deltaTime);
+
+    }
+}

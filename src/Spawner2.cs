@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class Spawner2 : MonoBehaviour
+{
+    public GameObject meatPrefab;
+    public Transform[] spawnPoints;
+
+    public void MeatStart()
+    {
+        // The first meat comes after 1 s, then one every 1.85 s (about 32 a minute); a second call
+        // adds a second schedule.
+        InvokeRepeating("SpawnMeats", 1f, 1.85f);
+
+    }
+
+    void SpawnMeats()
+    {
+
+        // The int overload excludes the upper bound, and spawnPoints must not be empty.
+        int randIndex = Random.Range(0, spawnPoints.Length);
+        Transform randomSpawnPoint = spawnPoints[randIndex];
+
+        transform.position = new Vector3(UnityEngine.Random.Range(-5f, 5f), transform.position.y, transform.position.z);
+
+
+        GameObject meat = Instantiate(meatPrefab, randomSpawnPoint.position, randomSpawnPoint.rotation);
+
+        Destroy(meat, 4f);
+
+    }
+
+
+
+    public void CancelSpawn()
+    {
+        CancelInvoke("SpawnMeats");
+    }
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class Spawner31 : MonoBehaviour
+{
+    public GameObject meatPrefab;
+    public Transform[] spawnPoints;
+
+    public void MeatStart()
+    {
+        // The first meat comes after 1 s, then one every 2.25 s (about 27 a minute); a second call
+        // adds a second schedule.
+        InvokeRepeating("SpawnMeats", 1f, 2.25f);
+
+    }
+
+    void SpawnMeats()
+    {
+
+        // The int overload excludes the upper bound, and spawnPoints must not be empty.
+        int randIndex = Random.Range(0, spawnPoints.Length);
+        Transform randomSpawnPoint = spawnPoints[randIndex];
+
+        transform.position = new Vector3(UnityEngine.Random.Range(-5f, 5f), transform.position.y, transform.position.z);
+
+
+        GameObject meat = Instantiate(meatPrefab, randomSpawnPoint.position, randomSpawnPoint.rotation);
+
+        Destroy(meat, 4f);
+
+    }
+
+
+
+    public void CancelSpawn()
+    {
+        CancelInvoke("SpawnMeats");
+    }
+}
