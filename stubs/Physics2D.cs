@@ -1,0 +1,92 @@
+// Stand-in for the Unity engine's 2D physics (not the engine): bodies that fall and take forces, and
+// circle and box triggers, moved and checked by PlayerLoop in each fixed step.
+using System;
+
+namespace UnityEngine
+{
+    public enum ForceMode2D
+    {
+        Force,
+        Impulse
+    }
+
+    public class Rigidbody2D : Component
+    {
+        public Vector2 velocity { get; set; }
+        public float gravityScale { get; set; } = 1f;
+        public float mass { get; set; } = 1f;
+
+        /// <summary>Setting it moves the object at once.</summary>
+        public Vector2 position
+        {
+            get => transform.position;
+            set => transform.position = new Vector3(value.x, value.y, transform.position.z);
+        }
+
+        public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force)
+        {
+            velocity += mode == ForceMode2D.Impulse ? force / mass : force / mass * Time.fixedDeltaTime;
+        }
+    }
+
+    public abstract class Collider2D : Behaviour
+    {
+        internal Rigidbody2D attachedRigidbody
+        {
+            get
+            {
+                for (Transform t = transform; !(t is null); t = t.parent)
+                {
+                    Rigidbody2D body = t.GetComponent<Rigidbody2D>();
+                    if (body != null)
+                    {
+                        return body;
+                    }
+                }
+                return null;
+            }
+        }
+
+        // The half extents in x and y.
+        internal abstract Vector2 Extents { get; }
+
+        internal bool Overlaps(Collider2D other)
+        {
+            Vector2 a = transform.position;
+            Vector2 b = other.transform.position;
+            if (this is CircleCollider2D c1 && other is CircleCollider2D c2)
+            {
+                return (a - b).magnitude < c1.radius + c2.radius;
+            }
+            if (this is CircleCollider2D circle)
+            {
+                return CircleBox(a, circle.radius, b, other.Extents);
+            }
+            if (other is CircleCollider2D otherCircle)
+            {
+                return CircleBox(b, otherCircle.radius, a, Extents);
+            }
+            return Math.Abs(a.x - b.x) < Extents.x + other.Extents.x && Math.Abs(a.y - b.y) < Extents.y + other.Extents.y;
+        }
+
+        static bool CircleBox(Vector2 centre, float radius, Vector2 box, Vector2 extents)
+        {
+            var nearest = new Vector2(Mathf.Clamp(centre.x, box.x - extents.x, box.x + extents.x), Mathf.Clamp(centre.y, box.y - extents.y, box.y + extents.y));
+            return (centre - nearest).magnitude < radius;
+        }
+    }
+
+    public class CircleCollider2D : Collider2D
+    {
+        public float radius { get; set; } = 0.5f;
+
+        internal override Vector2 Extents => new Vector2(radius, radius);
+    }
+
+    public class BoxCollider2D : Collider2D
+    {
+        public Vector2 size { get; set; } = new Vector2(1f, 1f);
+
+        internal override Vector2 Extents => size / 2f;
+    }
+}
