@@ -14,9 +14,6 @@ public class AdvertisementOnLoad : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        while(true)
-        {
-            Debug.Log("aa");
-        }
+        Debug.Log("aa");
     }
 }
