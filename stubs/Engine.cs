@@ -128,7 +128,7 @@ namespace UnityEngine
         public static int targetFrameRate { get; set; } = -1;
 
         /// <summary>Stand-in only: set by Quit, read by the program to end.</summary>
-        public static bool quitRequested { get; private set; }
+        public static bool quitRequested { get; set; }
 
         public static void Quit()
         {

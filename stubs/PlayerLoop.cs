@@ -55,23 +55,7 @@ namespace UnityEngine
             realClock += frame;
             clock += Time.deltaTime;
 
-            List<MonoBehaviour> awake = Behaviours();
-            foreach (MonoBehaviour b in awake)
-            {
-                if (!b.awoken)
-                {
-                    b.awoken = true;
-                    Send(b, "Awake");
-                }
-            }
-            foreach (MonoBehaviour b in awake)
-            {
-                if (!b.started && b.enabled)
-                {
-                    b.started = true;
-                    Send(b, "Start");
-                }
-            }
+            Begin();
 
             fixedTime += Time.deltaTime;
             while (Time.fixedDeltaTime > 0f && Time.timeScale > 0f && fixedTime + slack >= Time.fixedDeltaTime)
@@ -89,8 +73,34 @@ namespace UnityEngine
             RunInvokes();
             RunRoutines();
             RunDestroys();
-            SceneManager.LoadPending();
+            if (SceneManager.LoadPending())
+            {
+                // What a load builds is awake and started before anything looks at it.
+                Begin();
+            }
             Input.EndFrame();
+        }
+
+        // Awake, then Start, for the behaviours that have not had them.
+        static void Begin()
+        {
+            List<MonoBehaviour> awake = Behaviours();
+            foreach (MonoBehaviour b in awake)
+            {
+                if (!b.awoken)
+                {
+                    b.awoken = true;
+                    Send(b, "Awake");
+                }
+            }
+            foreach (MonoBehaviour b in awake)
+            {
+                if (!b.started && b.enabled)
+                {
+                    b.started = true;
+                    Send(b, "Start");
+                }
+            }
         }
 
         /// <summary>Runs that many seconds of frames.</summary>

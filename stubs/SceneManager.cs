@@ -26,11 +26,11 @@ namespace UnityEngine.SceneManagement
         public static Scene GetActiveScene() => active;
 
         // Destroys every object of the scene, then builds the scene asked for.
-        internal static void LoadPending()
+        internal static bool LoadPending()
         {
             if (pending < 0)
             {
-                return;
+                return false;
             }
             active = new Scene { buildIndex = pending };
             pending = -1;
@@ -39,6 +39,7 @@ namespace UnityEngine.SceneManagement
                 PlayerLoop.Remove(go);
             }
             scenesInBuild[active.buildIndex]();
+            return true;
         }
     }
 }
