@@ -70,11 +70,11 @@ public static class Scenes
         gm.cameraShake = cam.AddComponent<shake>();
         gm.saltEffect = Sound(gm.gameObject, "saltEffect");
 
-        // Every other spawner sits lower, so that two meats thrown at once land apart.
+        // Every other spawner sits lower, so that two meats thrown at once fly and land apart.
         for (int i = 0; i < spawnerIds.Length; i++)
         {
             GameObject spawner = Make("spawn" + spawnerIds[i], null);
-            spawner.transform.position = new Vector3(0f, i % 2 == 0 ? -5.5f : -6.5f, 0f);
+            spawner.transform.position = new Vector3(0f, i % 2 == 0 ? -5.5f : -7.5f, 0f);
             Component script = spawner.AddComponent(Type.GetType("Spawner" + (i + 1)));
             script.GetType().GetField("meatPrefab").SetValue(script, i == spawnerIds.Length - 1 ? bonusPrefab : meatPrefab);
             script.GetType().GetField("spawnPoints").SetValue(script, SpawnPoints(spawner));
@@ -135,7 +135,7 @@ public static class Scenes
 
         // Across the bottom, below the spawn points.
         GameObject detector = Make("detector", null);
-        detector.transform.position = new Vector3(0f, -8f, 0f);
+        detector.transform.position = new Vector3(0f, -9.5f, 0f);
         detector.AddComponent<BoxCollider2D>().size = new Vector2(40f, 1f);
         detector.AddComponent<DetectorScript>();
 

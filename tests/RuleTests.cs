@@ -121,7 +121,7 @@ public class RuleTests
         Assert.True(gm.life1.activeSelf && gm.life2.activeSelf && !gm.life3.activeSelf);
 
         // A bonus meat in the detector costs the last life.
-        Play.Held(Play.Gm.spawn104.GetComponent<Spawner34>().meatPrefab, new Vector3(0f, -6.8f, 0f)).GetComponent<Rigidbody2D>().velocity = new Vector2(0f, -5f);
+        Play.Held(Play.Gm.spawn104.GetComponent<Spawner34>().meatPrefab, new Vector3(0f, -8.2f, 0f)).GetComponent<Rigidbody2D>().velocity = new Vector2(0f, -5f);
         PlayerLoop.Run(0.2f);
         Assert.Equal(0, gamemanagerScript.life);
         Assert.True(gm.life1.activeSelf && gm.life2.activeSelf && gm.life3.activeSelf);
