@@ -194,10 +194,7 @@ public class JobTests
         meat4Script meat = Play.One<meat4Script>();
         Assert.InRange(spawn10.transform.position.x, -5f, 5f);
         Assert.Contains(spawn10.GetComponent<Spawner1>().spawnPoints, p => (p.position - meat.transform.position).magnitude < 0.5f);
-        PlayerLoop.Run(3.95f);
-        Assert.True(meat != null);
-        PlayerLoop.Run(0.1f);
-        Assert.True(meat == null);
+        Play.RemovedAfter(meat, 4f);
 
         // Spawner34 stays where it is, throws after 4 s, and its throw is removed after 6 s.
         Play.Load(2);
@@ -207,10 +204,8 @@ public class JobTests
         PlayerLoop.Run(4.05f);
         GameObject bonus = Object.FindObjectsOfType<GameObject>().Single(go => go.tag == "bonus");
         Assert.Equal(0f, bonusSpawner.transform.position.x);
-        PlayerLoop.Run(5.9f);
-        Assert.True(bonus != null);
-        PlayerLoop.Run(0.1f);
-        Assert.True(bonus == null);
+        // It was thrown 0.05 s ago.
+        Play.RemovedAfter(bonus, 6f - 0.05f);
     }
 
     [Fact]
@@ -235,10 +230,7 @@ public class JobTests
         Input.Set(new Vector3(600f, 500f, 0f), false, true);
         PlayerLoop.RunFrame();
         Assert.Null(trail.transform.parent);
-        PlayerLoop.Run(1.9f);
-        Assert.True(trail != null);
-        PlayerLoop.Run(0.1f);
-        Assert.True(trail == null);
+        Play.RemovedAfter(trail, 2f);
     }
 
     [Fact]
@@ -258,12 +250,10 @@ public class JobTests
         Assert.Equal(1, PlayerPrefs.GetInt("Score"));
         Assert.Equal("1", Play.Gm.highscoreText.text);
 
-        PlayerLoop.Run(1.85f);
-        Assert.True(slices[0] != null && slices[1] != null);
-        PlayerLoop.Run(0.1f);
-        Assert.True(slices[0] == null && slices[1] == null && cut != null);
-        PlayerLoop.Run(1f);
-        Assert.True(cut == null);
+        // The cut was 4 frames before the swipe ended.
+        Play.RemovedAfter(slices[0], 2f - 0.05f);
+        Assert.True(slices[1] == null && cut != null);
+        Play.RemovedAfter(cut, 1f - 0.05f);
     }
 
     [Fact]

@@ -67,6 +67,15 @@ static class Play
         Assert.True(done(), "not reached in " + seconds + " s");
     }
 
+    /// <summary>The object is still there 0.05 s before the seconds have run, and gone 0.05 s after.</summary>
+    public static void RemovedAfter(Object obj, float seconds)
+    {
+        PlayerLoop.Run(seconds - 0.05f);
+        Assert.True(obj != null, "removed too early");
+        PlayerLoop.Run(0.1f);
+        Assert.True(obj == null, "not removed");
+    }
+
     /// <summary>Missed meats cost no life without the detector.</summary>
     public static void KeepLives() => Object.Destroy(One<DetectorScript>().gameObject);
 
