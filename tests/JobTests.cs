@@ -281,8 +281,14 @@ public class JobTests
     {
         Play.Load(2);
         Play.KeepLives();
-        RunUntilDynamiteNearsItsTop();
-        DynamiteSpawner dynamite = Play.One<DynamiteSpawner>();
+        // The first comes 3 to 6 s (minDelay to maxDelay) after the start, and is removed after 4 s.
+        PlayerLoop.Run(2.95f);
+        Assert.Empty(Object.FindObjectsOfType<DynamiteSpawner>());
+        Play.RunUntil(() => Object.FindObjectsOfType<DynamiteSpawner>().Length > 0, 3.1f);
+        Play.RemovedAfter(Play.One<DynamiteSpawner>(), 4f);
+
+        DynamiteSpawner dynamite = null;
+        Play.RunUntil(() => (dynamite = Object.FindObjectsOfType<DynamiteSpawner>().FirstOrDefault(d => d.transform.position.y > -3f && d.GetComponent<Rigidbody2D>().velocity.y < 2f)) != null, 9f);
         AudioSource sound = dynamite.GetComponent<AudioSource>();
         Assert.Equal("fuseEffect", sound.oneShots.Single().name);
         Vector3 at = dynamite.transform.position;
@@ -303,11 +309,6 @@ public class JobTests
         Play.Click("goRestart");
         Assert.Equal(1f, Time.timeScale);
         Assert.False(Shown(Play.Gm.GOMenu));
-    }
-
-    internal static void RunUntilDynamiteNearsItsTop()
-    {
-        Play.RunUntil(() => Object.FindObjectsOfType<DynamiteSpawner>().Any(d => d.transform.position.y > -3f && d.GetComponent<Rigidbody2D>().velocity.y < 2f), 9f);
     }
 
     [Fact]
