@@ -281,12 +281,7 @@ public class JobTests
     {
         Play.Load(2);
         Play.KeepLives();
-        // The first comes 3 to 6 s (minDelay to maxDelay) after the start, and is removed after 4 s.
-        PlayerLoop.Run(2.95f);
-        Assert.Empty(Object.FindObjectsOfType<DynamiteSpawner>());
-        Play.RunUntil(() => Object.FindObjectsOfType<DynamiteSpawner>().Length > 0, 3.1f);
-        Play.RemovedAfter(Play.One<DynamiteSpawner>(), 4f);
-
+        // Hit before 10 s, when RandomSpawner could start the first group again.
         DynamiteSpawner dynamite = null;
         Play.RunUntil(() => (dynamite = Object.FindObjectsOfType<DynamiteSpawner>().FirstOrDefault(d => d.transform.position.y > -3f && d.GetComponent<Rigidbody2D>().velocity.y < 2f)) != null, 9f);
         AudioSource sound = dynamite.GetComponent<AudioSource>();
@@ -309,6 +304,12 @@ public class JobTests
         Play.Click("goRestart");
         Assert.Equal(1f, Time.timeScale);
         Assert.False(Shown(Play.Gm.GOMenu));
+
+        // The first comes 3 to 6 s (minDelay to maxDelay) after the start, and is removed after 4 s.
+        PlayerLoop.Run(2.95f);
+        Assert.Empty(Object.FindObjectsOfType<DynamiteSpawner>());
+        Play.RunUntil(() => Object.FindObjectsOfType<DynamiteSpawner>().Length > 0, 3.1f);
+        Play.RemovedAfter(Play.One<DynamiteSpawner>(), 4f);
     }
 
     [Fact]

@@ -164,9 +164,9 @@ public class RuleTests
         Assert.Equal(at, thrown[0].transform.position);
 
         Play.Click("continue");
+        Assert.NotEqual(at, thrown[0].transform.position);
         PlayerLoop.Run(3.9f);
         Assert.True(thrown[0] == null);
-        Assert.NotEqual(at, thrown[1].transform.position);
         Assert.True(Object.FindObjectsOfType<meat4Script>().Length > 1);
     }
 
