@@ -285,22 +285,17 @@ namespace UnityEngine
 
     public class Transform : Component
     {
-        Vector3 localPos;
         internal Quaternion localRotation = Quaternion.identity;
         internal readonly List<Transform> children = new List<Transform>();
 
         public Transform parent { get; private set; }
 
-        public Vector3 localPosition
-        {
-            get => localPos;
-            set => localPos = value;
-        }
+        public Vector3 localPosition { get; set; }
 
         public Vector3 position
         {
-            get => parent is null ? localPos : parent.position + parent.rotation * localPos;
-            set => localPos = parent is null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position);
+            get => parent is null ? localPosition : parent.position + parent.rotation * localPosition;
+            set => localPosition = parent is null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position);
         }
 
         public Quaternion rotation
