@@ -41,6 +41,7 @@ public class JobTests
         Play.Click("soundsOn");
         UIManager ui = Play.One<UIManager>();
         Assert.True(ui.bgSounds.mute && !Shown(ui.soundsOn) && Shown(ui.soundsOff));
+        // Setting the path reads the file again, as a restart of the program would.
         PlayerPrefs.path = PlayerPrefs.path;
         Assert.Equal(1, PlayerPrefs.GetInt("Sound"));
         Play.Open(2);
