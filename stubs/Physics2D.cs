@@ -47,9 +47,6 @@ namespace UnityEngine
             }
         }
 
-        // The half extents in x and y.
-        internal abstract Vector2 Extents { get; }
-
         internal bool Overlaps(Collider2D other)
         {
             Vector2 a = transform.position;
@@ -60,13 +57,14 @@ namespace UnityEngine
             }
             if (this is CircleCollider2D circle)
             {
-                return CircleBox(a, circle.radius, b, other.Extents);
+                return CircleBox(a, circle.radius, b, ((BoxCollider2D)other).size / 2f);
             }
             if (other is CircleCollider2D otherCircle)
             {
-                return CircleBox(b, otherCircle.radius, a, Extents);
+                return CircleBox(b, otherCircle.radius, a, ((BoxCollider2D)this).size / 2f);
             }
-            return Math.Abs(a.x - b.x) < Extents.x + other.Extents.x && Math.Abs(a.y - b.y) < Extents.y + other.Extents.y;
+            Vector2 reach = (((BoxCollider2D)this).size + ((BoxCollider2D)other).size) / 2f;
+            return Math.Abs(a.x - b.x) < reach.x && Math.Abs(a.y - b.y) < reach.y;
         }
 
         static bool CircleBox(Vector2 centre, float radius, Vector2 box, Vector2 extents)
@@ -79,14 +77,10 @@ namespace UnityEngine
     public class CircleCollider2D : Collider2D
     {
         public float radius { get; set; } = 0.5f;
-
-        internal override Vector2 Extents => new Vector2(radius, radius);
     }
 
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size { get; set; } = new Vector2(1f, 1f);
-
-        internal override Vector2 Extents => size / 2f;
     }
 }
