@@ -198,10 +198,6 @@ namespace UnityEngine
                 {
                     i.due += i.rate;
                     Send(i.owner, i.method);
-                    if (i.rate <= 0f)
-                    {
-                        i.cancelled = true;
-                    }
                 }
             }
             invokes.RemoveAll(i => i.cancelled || i.owner.destroyed);
