@@ -34,7 +34,7 @@ public static class Scenes
 
         GameObject settings = Make("settings", null);
         Animator settingsAnim = settings.AddComponent<Animator>();
-        GameObject info = Make("info", settings.transform);
+        GameObject info = Make("info", null);
         Animator infoAnim = info.AddComponent<Animator>();
 
         ui.playbtn = Click("playbtn", null, ui.PlayButton);

@@ -178,7 +178,7 @@ namespace UnityEngine
         /// <summary>An int from min up to max, max left out.</summary>
         public static int Range(int minInclusive, int maxExclusive)
         {
-            return maxExclusive > minInclusive ? random.Next(minInclusive, maxExclusive) : minInclusive;
+            return random.Next(minInclusive, maxExclusive);
         }
     }
 }
