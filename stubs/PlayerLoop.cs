@@ -84,7 +84,7 @@ namespace UnityEngine
         // Awake, then Start, for the behaviours that have not had them.
         static void Begin()
         {
-            List<MonoBehaviour> awake = Behaviours();
+            MonoBehaviour[] awake = Object.FindObjectsOfType<MonoBehaviour>();
             foreach (MonoBehaviour b in awake)
             {
                 if (!b.awoken)
@@ -215,28 +215,9 @@ namespace UnityEngine
             }
         }
 
-        static List<MonoBehaviour> Behaviours()
-        {
-            var found = new List<MonoBehaviour>();
-            foreach (GameObject go in SceneObjects())
-            {
-                if (go.activeInHierarchy)
-                {
-                    foreach (Component c in go.components)
-                    {
-                        if (c is MonoBehaviour b)
-                        {
-                            found.Add(b);
-                        }
-                    }
-                }
-            }
-            return found;
-        }
-
         static void SendAll(string message)
         {
-            foreach (MonoBehaviour b in Behaviours())
+            foreach (MonoBehaviour b in Object.FindObjectsOfType<MonoBehaviour>())
             {
                 if (b.started)
                 {
@@ -281,31 +262,17 @@ namespace UnityEngine
         // Moves the bodies, then sends OnTriggerEnter2D for each pair of colliders that overlaps now and did not at the last step.
         static void Physics(float step)
         {
-            var colliders = new List<Collider2D>();
-            foreach (GameObject go in SceneObjects())
+            foreach (Rigidbody2D body in Object.FindObjectsOfType<Rigidbody2D>())
             {
-                if (!go.activeInHierarchy)
-                {
-                    continue;
-                }
-                foreach (Component c in go.components)
-                {
-                    if (c is Rigidbody2D body)
-                    {
-                        body.velocity += new Vector2(0f, -9.81f) * body.gravityScale * step;
-                        body.position += body.velocity * step;
-                    }
-                    else if (c is Collider2D collider && collider.enabled)
-                    {
-                        colliders.Add(collider);
-                    }
-                }
+                body.velocity += new Vector2(0f, -9.81f) * body.gravityScale * step;
+                body.position += body.velocity * step;
             }
+            Collider2D[] colliders = Array.FindAll(Object.FindObjectsOfType<Collider2D>(), c => c.enabled);
             var now = new HashSet<(Collider2D, Collider2D)>();
             var entered = new List<(Collider2D, Collider2D)>();
-            for (int i = 0; i < colliders.Count; i++)
+            for (int i = 0; i < colliders.Length; i++)
             {
-                for (int j = i + 1; j < colliders.Count; j++)
+                for (int j = i + 1; j < colliders.Length; j++)
                 {
                     Collider2D a = colliders[i];
                     Collider2D b = colliders[j];
