@@ -162,7 +162,7 @@ namespace UnityEngine
                 more = false;
             }
             routines.Remove(routine);
-            if (more && !routine.owner.destroyed)
+            if (more)
             {
                 routine.wait = routine.body.Current;
                 routine.since = clock;
@@ -194,13 +194,12 @@ namespace UnityEngine
         {
             foreach (Invocation i in invokes.ToArray())
             {
-                while (!i.cancelled && !i.owner.destroyed && clock + slack >= i.due)
+                while (!i.cancelled && clock + slack >= i.due)
                 {
                     i.due += i.rate;
                     Send(i.owner, i.method);
                 }
             }
-            invokes.RemoveAll(i => i.cancelled || i.owner.destroyed);
         }
 
         static void RunDestroys()
@@ -229,7 +228,7 @@ namespace UnityEngine
         // Calls the event function of that name, public or private, on an enabled behaviour of an active object.
         static void Send(MonoBehaviour b, string message, object argument = null)
         {
-            if (b.destroyed || !b.gameObject.activeInHierarchy || !b.enabled && message != "Awake")
+            if (!b.gameObject.activeInHierarchy || !b.enabled && message != "Awake")
             {
                 return;
             }
