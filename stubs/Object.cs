@@ -225,13 +225,6 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
     }
 
-    public sealed class Coroutine
-    {
-        internal Coroutine()
-        {
-        }
-    }
-
     public sealed class WaitForSeconds
     {
         internal readonly float seconds;
@@ -258,10 +251,9 @@ namespace UnityEngine
         internal bool started;
 
         /// <summary>Runs the routine to its first yield now; the player loop resumes it.</summary>
-        public Coroutine StartCoroutine(IEnumerator routine)
+        public void StartCoroutine(IEnumerator routine)
         {
             PlayerLoop.Resume(new PlayerLoop.Routine { owner = this, body = routine });
-            return new Coroutine();
         }
 
         /// <summary>Calls the named method after time seconds, then every repeatRate seconds, of scaled time.</summary>
