@@ -8,6 +8,7 @@ public class MessageAnimScript : MonoBehaviour
 
     private Animator anim;
     private Text Message;
+    private int lastScore; // The score the last check saw.
     public AudioSource MessageEffect;
     void Start()
     {
@@ -19,11 +20,15 @@ public class MessageAnimScript : MonoBehaviour
     }
 
     /// <summary>
-    /// This polls every frame, so a block repeats on every frame the score stays at one of its
-    /// values.
+    /// This polls every frame, but a block runs once when the score reaches one of its values.
     /// </summary>
     void Update()
     {
+        if (gamemanagerScript.Instance.score == lastScore)
+        {
+            return;
+        }
+        lastScore = gamemanagerScript.Instance.score;
         // Scores 400, 800 and 950 appear in two lists; the last block runs later and overwrites
         // them, so they show "Wonderful".
         if (gamemanagerScript.Instance.score == 100 || gamemanagerScript.Instance.score == 650 || gamemanagerScript.Instance.score == 850 || gamemanagerScript.Instance.score == 1150)

@@ -411,7 +411,7 @@ public class JobTests
             Assert.Equal(word, Message.text);
             Assert.Equal(color, Message.color);
             Assert.True(anim.GetBool("isMessage"));
-            Play.Gm.ScoreArtis(1);
+            // The score stays at its value: the message still ends after 1 s.
             PlayerLoop.Run(0.95f);
             Assert.True(anim.GetBool("isMessage"));
             PlayerLoop.Run(0.1f);
