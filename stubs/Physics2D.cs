@@ -6,7 +6,6 @@ namespace UnityEngine
 {
     public enum ForceMode2D
     {
-        Force,
         Impulse
     }
 
@@ -14,7 +13,6 @@ namespace UnityEngine
     {
         public Vector2 velocity { get; set; }
         public float gravityScale { get; set; } = 1f;
-        public float mass { get; set; } = 1f;
 
         /// <summary>Setting it moves the object at once.</summary>
         public Vector2 position
@@ -23,9 +21,10 @@ namespace UnityEngine
             set => transform.position = new Vector3(value.x, value.y, transform.position.z);
         }
 
-        public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force)
+        /// <summary>An impulse on a body of mass 1: the velocity changes by the force at once.</summary>
+        public void AddForce(Vector2 force, ForceMode2D mode)
         {
-            velocity += mode == ForceMode2D.Impulse ? force / mass : force / mass * Time.fixedDeltaTime;
+            velocity += force;
         }
     }
 
