@@ -12,7 +12,7 @@ public class BladeScript : MonoBehaviour
     Rigidbody2D rb;
     Camera cam;
     CircleCollider2D circleCollider; // Katana capi.
-    public float minCuttingVelocity = .001f; // Katana kesme hizi (çarpma hizi).
+    public float minCuttingVelocity = 3.6f; // Katana kesme hizi (çarpma hizi), birim/saniye.
     public int score; // Skor degiskeni.
     /// <summary>
     /// Static, so it is shared by all blades and survives scene loads; Start resets it.
@@ -71,7 +71,7 @@ public class BladeScript : MonoBehaviour
         rb.position = newPosition;
 
         /// Kesme kontrol fonksiyonu.
-        float velocity = (newPosition - previousPos).magnitude * Time.deltaTime;
+        float velocity = (newPosition - previousPos).magnitude / Time.deltaTime;
 
         if (velocity > minCuttingVelocity)
         {
